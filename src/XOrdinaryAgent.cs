@@ -19,7 +19,9 @@ namespace AQUARIUM {
          XVector Gap = new XVector (-50, -50);
          // Gap shifts the random vector by -50 on each axis before it is added to Speed, so the
          // turn is a random nudge to the current course.
-         Direct = XVector.GetRandom (100, 100) + Gap;
+         do
+            Direct = XVector.GetRandom (100, 100) + Gap;
+         while (XVector.Mod (Speed + Direct) == 0);
          Speed += Direct;
          // Scales Speed back toward length m_ModSpeed, so the nudge changes direction rather than
          // pace.

@@ -19,7 +19,9 @@ namespace AQUARIUM {
       public void MoveManner () {
          XVector Direct = new XVector ();
          XVector Gap = new XVector (-50, -50);
-         Direct = XVector.GetRandom (100, 100) + Gap;
+         do
+            Direct = XVector.GetRandom (100, 100) + Gap;
+         while (XVector.Mod (Speed + Direct) == 0);
          Speed += Direct;
          Speed.x = (int)(m_ModSpeed * Speed.x / XVector.Mod (Speed));
          Speed.y = (int)(m_ModSpeed * Speed.y / XVector.Mod (Speed));
