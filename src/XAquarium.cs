@@ -26,7 +26,6 @@ namespace AQUARIUM {
             e.Graphics.FillEllipse (new SolidBrush (Agent.AgColor), Agent.Location.x - 3, Agent.Location.y - 3, 6, 6);
       }
 
-      [System.STAThread]
       static void Main () => Application.Run (new XAquarium ());
    }
 }

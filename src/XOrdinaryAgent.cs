@@ -22,11 +22,11 @@ namespace AQUARIUM {
          do
             Direct = XVector.GetRandom (100, 100) + Gap;
          while (XVector.Mod (Speed + Direct) == 0);
-         Speed += Direct;
+         double Mod = XVector.Mod (Speed += Direct);
          // Scales Speed back toward length m_ModSpeed, so the nudge changes direction rather than
          // pace.
-         Speed.x = (int)(m_ModSpeed * Speed.x / XVector.Mod (Speed));
-         Speed.y = (int)(m_ModSpeed * Speed.y / XVector.Mod (Speed));
+         Speed.x = (int)(m_ModSpeed * Speed.x / Mod);
+         Speed.y = (int)(m_ModSpeed * Speed.y / Mod);
          m_Memory.Add (intent, Speed, Location, m_Prefs);
       }
 

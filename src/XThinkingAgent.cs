@@ -22,9 +22,9 @@ namespace AQUARIUM {
          do
             Direct = XVector.GetRandom (100, 100) + Gap;
          while (XVector.Mod (Speed + Direct) == 0);
-         Speed += Direct;
-         Speed.x = (int)(m_ModSpeed * Speed.x / XVector.Mod (Speed));
-         Speed.y = (int)(m_ModSpeed * Speed.y / XVector.Mod (Speed));
+         double Mod = XVector.Mod (Speed += Direct);
+         Speed.x = (int)(m_ModSpeed * Speed.x / Mod);
+         Speed.y = (int)(m_ModSpeed * Speed.y / Mod);
       }
 
       public override void Move () {

@@ -32,6 +32,8 @@ public class Tests {
       XVector Course = Steps (0);
       Assert.Same (Course, Steps (3));
       Assert.NotSame (Course, Steps (1));
+      for (int i = 0; i < 99; i++)
+         Assert.True (XVector.Mod (Steps (1)) <= 5);
    }
 
    [Fact]
