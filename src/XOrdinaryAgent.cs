@@ -15,7 +15,7 @@ namespace AQUARIUM {
          base (a_Uplink, a_x, a_y, a_xSpeed, a_ySpeed, a_Prefs) { }
 
       public void MoveManner (double intent) {
-         XVector Direct = new XVector ();
+         XVector Direct;
          XVector Gap = new XVector (-50, -50);
          // Gap shifts the random vector by -50 on each axis before it is added to Speed, so the
          // turn is a random nudge to the current course.

@@ -17,7 +17,7 @@ namespace AQUARIUM {
          base (a_Uplink, a_x, a_y, a_xSpeed, a_ySpeed, a_Prefs) { }
 
       public void MoveManner () {
-         XVector Direct = new XVector ();
+         XVector Direct;
          XVector Gap = new XVector (-50, -50);
          do
             Direct = XVector.GetRandom (100, 100) + Gap;
