@@ -3,7 +3,7 @@ using System.Drawing;
 namespace AQUARIUM {
    public partial class XThinkingAgent : XAgent {
       private static Color m_Color = Color.Violet;
-      private int[] cour = new int[XFactor.Size];
+      private int[] m_Count = new int[XFactor.Size];
 
       public XThinkingAgent (XAgents a_Uplink) : base (a_Uplink) { }
 
