@@ -11,7 +11,7 @@ namespace AQUARIUM {
          DoubleBuffered = true;
          m_Agents = new XAgents (this);
          for (int i = 0; i < 4; i++)
-            m_Attractors[XVector.GetRandom (640, 480)] = XFactor.GetRandom ();
+            m_Attractors[XVector.GetRandom (ClientSize.Width, ClientSize.Height)] = XFactor.GetRandom ();
          for (int i = 0; i < 10; i++) {
             m_Agents.Add (new XOrdinaryAgent (m_Agents));
             m_Agents.Add (new XThinkingAgent (m_Agents));
